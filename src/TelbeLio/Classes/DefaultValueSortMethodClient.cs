@@ -1,0 +1,8 @@
+namespace TelbeLio.Classes
+{
+    public enum DefaultValueSortMethodClient
+    {
+        BasedOnValue,
+        BasedOnDescription,
+    }
+}

@@ -1,0 +1,13 @@
+namespace TelbeLio.Classes
+{
+    public enum DefaultValueSortOrderClient
+    {
+        NoSort,
+        AlphabeticalAscending,
+        AlphabeticalDescending,
+        NumericAscending,
+        NumericDescending,
+        DateTimeAscending,
+        DateTimeDescending,
+    }
+}

@@ -1,0 +1,9 @@
+namespace TelbeLio.Classes
+{
+    public enum RangeBoundTypeClient
+    {
+        NoBound,
+        BoundExclusive,
+        BoundInclusive,
+    }
+}
