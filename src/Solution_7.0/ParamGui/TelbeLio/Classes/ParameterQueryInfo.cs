@@ -464,8 +464,11 @@ namespace TelbeLio.Classes
         {
             string hierarchicalWhereSql = SetHierarchicalWhereSql();
 
+            // The filter's 'or' must stay inside brackets when it is joined to another clause with 'and'
+            bool isJoined = hierarchicalWhereSql.Length > 0 || !string.IsNullOrEmpty(ParentHierarchicalWhereSql);
+            string whereClause = (!string.IsNullOrEmpty(WhereClause) && isJoined) ? string.Format("({0})", WhereClause) : WhereClause;
             string andClause = (!string.IsNullOrEmpty(WhereClause) && hierarchicalWhereSql.Length > 0) ? " and " : string.Empty;
-            string combinedWhereSql = string.Format("{0}{1}{2}", WhereClause, andClause, hierarchicalWhereSql);
+            string combinedWhereSql = string.Format("{0}{1}{2}", whereClause, andClause, hierarchicalWhereSql);
 
             StringBuilder builder = new StringBuilder(ParentHierarchicalWhereSql);
             ReplaceColumnPlaceHolders(builder);

@@ -50,6 +50,7 @@ namespace TelbeLio.Extensions
             StringBuilder builder = new StringBuilder();
 
             builder.Append("( ");
+            string[] rangeValues = individualValue.ActualValue.Split(new[] { GuiClientConstants.ConstantRangeParameterSeperator }, StringSplitOptions.None);
             string fromBound = GetRangeBoundOperator(individualValue.LowerBoundType, true);
             string toBound = GetRangeBoundOperator(individualValue.UpperBoundType, false);
             if (string.IsNullOrEmpty(fromBound))
@@ -57,26 +58,26 @@ namespace TelbeLio.Extensions
                 builder.AppendFormat("{0} {1} '{2}'",
                     parameterOrderedPlaceHolder,
                     toBound,
-                    individualValue.ActualValue);
+                    rangeValues[1]);
             }
             else if (string.IsNullOrEmpty(toBound))
             {
                 builder.AppendFormat("{0} {1} '{2}'",
                     parameterOrderedPlaceHolder,
                     fromBound,
-                    individualValue.ActualValue);
+                    rangeValues[0]);
             }
             else
             {
                 builder.AppendFormat("{0} {1} '{2}' and ",
                     parameterOrderedPlaceHolder,
                     fromBound,
-                    individualValue.ActualValue);
+                    rangeValues[0]);
 
                 builder.AppendFormat("{0} {1} '{2}'",
                     parameterOrderedPlaceHolder,
                     toBound,
-                    individualValue.ActualValue);
+                    rangeValues[1]);
             }
 
 
