@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -269,6 +270,108 @@ namespace TelbeLio.Tests
 
                 host.Find<TextBox>(code, "txtTextBoxDiscrete").Text = "K";
                 Assert.True(SetParameterHelper.ValidateAllParametersHasBeenSetByUser(SetParameterHelper.GetParameterValueList(host.Panel)));
+            }
+        }
+
+        [Fact]
+        public void Visibility_FollowsTheParameterKind()
+        {
+            var listed = Field("Listed", ParameterValueKindClient.StringParameter, custom: false, defaults: new[] { "X" });
+            var dynamicMany = Field("DynamicMany", ParameterValueKindClient.StringParameter, multiple: true, custom: false);
+            var dynamicOne = Field("DynamicOne", ParameterValueKindClient.DateParameter);
+            var rangeOne = Field("RangeOne", ParameterValueKindClient.NumberParameter, DiscreteOrRangeKindClient.RangeValue, custom: false, defaults: new[] { "1" });
+            var rangeMany = Field("RangeMany", ParameterValueKindClient.TimeParameter, DiscreteOrRangeKindClient.RangeValue, multiple: true);
+            dynamicMany.IsDynamic = dynamicOne.IsDynamic = true;
+            using (var host = new PanelHost(listed, dynamicMany, dynamicOne, rangeOne, rangeMany))
+            {
+                Assert.True(host.Find<ComboBox>(listed, "cmbTextBoxDiscrete").Visible);
+                Assert.False(host.Find<TextBox>(listed, "txtTextBoxDiscrete").Enabled);
+                Assert.False(host.Find<ListView>(listed, "lvwMultipleSelected").Visible);
+
+                Assert.False(host.Find<ListView>(dynamicMany, "lvwMultipleAvailable").Visible);
+                Assert.False(host.Find<Button>(dynamicMany, "btnMultipleSelectAll").Visible);
+                Assert.True(host.Find<Button>(dynamicMany, "button1").Visible);
+                Assert.True(host.Find<TextBox>(dynamicMany, "txtBoxDiscreteMultiple").Visible);
+
+                Assert.True(host.Find<Button>(dynamicOne, "button15").Visible);
+                Assert.False(host.Find<Button>(dynamicOne, "button9").Visible);
+
+                Assert.True(host.Find<ComboBox>(rangeOne, "cmbTextBoxRangeStart").Visible);
+                Assert.False(host.Find<TextBox>(rangeOne, "txtTextBoxRangeStart").Visible);
+                Assert.False(host.Find<Button>(rangeOne, "btnTextBoxMultipleRangeParameter").Visible);
+                Assert.False(host.Find<Button>(rangeOne, "btnTextBoxBrowseRangeStart").Visible);
+
+                Assert.True(host.Find<Button>(rangeMany, "btnTimeMultipleRangeParameter").Visible);
+                Assert.True(host.Find<DateTimePicker>(rangeMany, "dtpTimeRangeStart").Visible);
+            }
+        }
+
+        [Theory]
+        [InlineData(ParameterValueKindClient.StringParameter, "txtTextBoxRangeStart", "txtTextBoxRangeTo", "B", "A")]
+        [InlineData(ParameterValueKindClient.NumberParameter, "txtTextBoxRangeStart", "txtTextBoxRangeTo", "10", "9")]
+        [InlineData(ParameterValueKindClient.CurrencyParameter, "txtTextBoxRangeStart", "txtTextBoxRangeTo", "2.5", "2.25")]
+        [InlineData(ParameterValueKindClient.DateParameter, "dtpDateRangeStart", "dtpDateRangeTo", "2024-03-02", "2024-03-01")]
+        [InlineData(ParameterValueKindClient.DateTimeParameter, "txtDateTimeRangeStart", "dtpDateTimeRangeTo", "2024-03-01 10:00", "2024-03-01 09:00")]
+        [InlineData(ParameterValueKindClient.TimeParameter, "dtpTimeRangeStart", "dtpTimeRangeTo", "2024-01-01 10:00", "2024-01-01 09:00")]
+        public void Range_EndBeforeStartIsRefusedForEachValueKind(ParameterValueKindClient kind, string startName, string endName, string later, string earlier)
+        {
+            var field = Field("Span", kind, DiscreteOrRangeKindClient.RangeValue);
+            using (var host = new PanelHost(field))
+            {
+                Action<string, string> enter = (start, end) =>
+                {
+                    foreach (var entry in new[] { Tuple.Create(startName, start), Tuple.Create(endName, end) })
+                    {
+                        var control = host.Find<Control>(field, entry.Item1);
+                        var picker = control as DateTimePicker;
+                        if (picker == null)
+                        {
+                            control.Text = entry.Item2;
+                        }
+                        else
+                        {
+                            picker.Value = DateTime.Parse(entry.Item2, CultureInfo.InvariantCulture);
+                        }
+                    }
+                };
+
+                enter(later, earlier);
+                Assert.Empty(host.Read(field));
+                enter(earlier, later);
+                Assert.Single(host.Read(field));
+            }
+        }
+
+        [Fact]
+        public void Range_BoundTypesFromCheckBoxes_NoLowerAndNoUpperExcludeEachOther()
+        {
+            var field = Field("Span", ParameterValueKindClient.StringParameter, DiscreteOrRangeKindClient.DiscreteAndRangeValue, multiple: true);
+            using (var host = new PanelHost(field))
+            {
+                var noLower = host.Find<CheckBox>(field, "chkTextBoxRangeStartNoLowerValue");
+                var noUpper = host.Find<CheckBox>(field, "chkTextBoxRangeToNoUpper");
+                host.Find<TextBox>(field, "txtTextBoxRangeStart").Text = "M";
+                host.Find<TextBox>(field, "txtTextBoxRangeTo").Text = "A";
+                host.Find<CheckBox>(field, "chkTextBoxRangeToInclude").Checked = false;
+                noLower.Checked = true;
+                host.Find<Button>(field, "btnTextBoxMultipleRangeParameter").PerformClick();
+                host.Find<TextBox>(field, "txtTextBoxDiscrete").Text = "Z";
+                host.Find<Button>(field, "btnTextBoxMultiple").PerformClick();
+
+                var selected = host.Find<ListView>(field, "lvwMultipleSelected");
+                Assert.Equal(new[] { string.Empty, "Z" }, Texts(selected));
+                Assert.Equal("A)", selected.Items[0].SubItems[1].Text);
+                var values = host.Read(field);
+                Assert.Equal(RangeBoundTypeClient.NoBound, values[0].LowerBoundType);
+                Assert.Equal(RangeBoundTypeClient.BoundExclusive, values[0].UpperBoundType);
+                Assert.Equal("Z", values[1].ActualValue);
+
+                noUpper.Checked = true;
+                Assert.False(noUpper.Checked);
+                noLower.Checked = false;
+                noUpper.Checked = true;
+                noLower.Checked = true;
+                Assert.False(noLower.Checked);
             }
         }
 
