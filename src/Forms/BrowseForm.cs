@@ -25,15 +25,10 @@ namespace TelbeLio.Forms
         public void SetupForm(ClientParameterField parameterField, ParameterQueryResultList parameterQueryResultList)
         {
             clientParameterField = parameterField;
-            Text = parameterField == null ? string.Empty : parameterField.PromptText;
-            lvwBrowse.MultiSelect = parameterField != null && parameterField.EnableAllowMultipleValue;
+            Text = parameterField.PromptText;
+            lvwBrowse.MultiSelect = parameterField.EnableAllowMultipleValue;
             lvwBrowse.Items.Clear();
-            lblError.Text = string.Empty;
-
-            if (parameterQueryResultList == null)
-            {
-                return;
-            }
+            lblError.Text = parameterQueryResultList.ExceptionErrorMessage ?? string.Empty;
 
             foreach (ParameterQueryResult result in parameterQueryResultList.QueryResultList)
             {
@@ -41,16 +36,11 @@ namespace TelbeLio.Forms
                 lvItem.SubItems.Add(result.DescriptionValue);
                 lvwBrowse.Items.Add(lvItem);
             }
-
-            if (!string.IsNullOrEmpty(parameterQueryResultList.ExceptionErrorMessage))
-            {
-                lblError.Text = parameterQueryResultList.ExceptionErrorMessage;
-            }
         }
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            if (clientParameterField == null || lvwBrowse.SelectedItems.Count == 0)
+            if (lvwBrowse.SelectedItems.Count == 0)
             {
                 return;
             }
