@@ -28,6 +28,24 @@ namespace TelbeLio.Tests
                 Assert.Equal(fields.Length, host.Panel.Controls.Count);
                 Assert.All(fields, field => Assert.Same(field, ((GuiClientParameterField)host.FieldPanel(field).Tag).ClientFieldValue));
                 Assert.Equal(829, GuiGeneratorHelper.GetUserInterfaceWidth(host.Fields));
+
+                var templates = new Dictionary<ParameterValueKindClient, string>
+                {
+                    { ParameterValueKindClient.NumberParameter, "pnlTextBoxDiscreteCustom" },
+                    { ParameterValueKindClient.CurrencyParameter, "pnlTextBoxDiscreteCustom" },
+                    { ParameterValueKindClient.StringParameter, "pnlTextBoxDiscreteCustom" },
+                    { ParameterValueKindClient.BooleanParameter, "pnlBoolean" },
+                    { ParameterValueKindClient.DateParameter, "pnlDateDiscreteCustom" },
+                    { ParameterValueKindClient.DateTimeParameter, "pnlDateTimeDiscreteCustom" },
+                    { ParameterValueKindClient.TimeParameter, "pnlTimeDiscreteCustom" },
+                };
+                foreach (var field in fields.Where(f => f.DiscreteOrRangeKind == DiscreteOrRangeKindClient.DiscreteValue && !f.EnableAllowMultipleValue))
+                {
+                    var controls = new Dictionary<string, Control>();
+                    GuiGeneratorHelper.GetFieldControls(host.FieldPanel(field), controls);
+                    string template = templates[field.ParameterValueType];
+                    Assert.Contains(controls.Keys, name => name.Length == template.Length + 36 && name.StartsWith(template));
+                }
             }
 
             var dynamicOnly = GuiGeneratorHelper.LoadUserInterface(fields.ToList(), true);
