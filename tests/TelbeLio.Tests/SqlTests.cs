@@ -42,7 +42,7 @@ namespace TelbeLio.Tests
                          "from [Db].[dbo].[Branch]" + NL +
                          "LEFT JOIN [Db].[dbo].[BranchText] on " + NL +
                          "[Branch].[Code] = [BranchText].[BranchCode] " + NL +
-                         "where  LOWER([Code]) like '%oneil%'  or LOWER([Name]) like '%oneil%'" +
+                         "where  LOWER([Branch].[Code]) like '%oneil%'  or LOWER([BranchText].[Name]) like '%oneil%'" +
                          " order by  [BranchText].[Name] desc, [Branch].[Code] desc ", query.SqlText);
         }
 
@@ -73,7 +73,7 @@ namespace TelbeLio.Tests
             keyIsDescription.ColumnDescriptionName = "CODE";
             keyIsDescription.TableNameDescription = "BranchText";
             Assert.Equal("select distinct top 50 [Branch].[Code] " + NL + "from [Db].[dbo].[Branch]" + NL +
-                         "LEFT JOIN [Db].[dbo].[BranchText] on " + NL + "[Branch].[Code] = [BranchText].[CODE] " + NL, keyIsDescription.SetSqlText());
+                         "LEFT JOIN [Db].[dbo].[BranchText] on " + NL + "[Branch].[Code] = [BranchText].[Code] " + NL, keyIsDescription.SetSqlText());
 
             var noSchema = BranchQuery();
             noSchema.SchemaName = " ";
@@ -93,7 +93,7 @@ namespace TelbeLio.Tests
 
             query.ColumnDescriptionName = null;
             query.WhereValue = "x' OR 1=1; DROP table";
-            Assert.Equal(" LOWER([Code]) like '%x or% 1=%1; drop% table%' ", query.SetWhereClause());
+            Assert.Equal(" LOWER([Branch].[Code]) like '%x or% 1=%1; drop% table%' ", query.SetWhereClause());
             Assert.Equal("into%with%alter%constraint%and%insert%", query.CleanWhereValue("IntoWithAlterConstraintAndInsert"));
         }
 
@@ -120,7 +120,7 @@ namespace TelbeLio.Tests
 
             query.SetWhereClause();
 
-            Assert.EndsWith(NL + "where ( LOWER([Code]) like '%nor%th%'  or LOWER([Name]) like '%nor%th%') and ((( Warehouse = 'W1' ) ))", query.SqlText);
+            Assert.EndsWith(NL + "where ( LOWER([Branch].[Code]) like '%nor%th%'  or LOWER([Branch].[Name]) like '%nor%th%') and ((( Warehouse = 'W1' ) ))", query.SqlText);
         }
 
         // Job 10

@@ -275,15 +275,17 @@ namespace TelbeLio.Classes
             StringBuilder builder = new StringBuilder();
 
 
-            builder.AppendFormat(" LOWER([{0}]) like '%{1}%' ",
+            builder.AppendFormat(" LOWER([{2}].[{0}]) like '%{1}%' ",
                     ColumnKeyName,
-                    WhereValue.ToLower());          
+                    WhereValue.ToLower(),
+                    TableName);          
 
             if (!string.IsNullOrEmpty(ColumnDescriptionName))
             {
-                builder.AppendFormat(" or LOWER([{0}]) like '%{1}%'",
+                builder.AppendFormat(" or LOWER([{2}].[{0}]) like '%{1}%'",
                     ColumnDescriptionName, 
-                    WhereValue.ToLower());
+                    WhereValue.ToLower(),
+                    string.IsNullOrEmpty(TableNameDescription) ? TableName : TableNameDescription);
             }               
 
             // Assign text to property
@@ -515,7 +517,7 @@ namespace TelbeLio.Classes
             if (string.Equals(TableName, TableNameDescription, StringComparison.InvariantCulture))
                 return;
 
-            string linkColumnName = string.IsNullOrEmpty(DescriptionLinkColumnName) ? ColumnDescriptionName : DescriptionLinkColumnName;
+            string linkColumnName = string.IsNullOrEmpty(DescriptionLinkColumnName) ? ColumnKeyName : DescriptionLinkColumnName;
             builder.AppendFormat("LEFT JOIN [{0}].[{1}].[{2}] on {3}",
                 DatabaseName,
                 SchemaName,
