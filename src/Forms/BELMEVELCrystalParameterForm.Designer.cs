@@ -313,7 +313,7 @@ namespace TelbeLio.Forms
             // 
             // txtDateTimeRangeStart
             // 
-            this.txtDateTimeRangeStart.CustomFormat = "MM dd yyyy hh mm ss";
+            this.txtDateTimeRangeStart.CustomFormat = "MM dd yyyy HH mm ss";
             this.txtDateTimeRangeStart.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.txtDateTimeRangeStart.Location = new System.Drawing.Point(19, 61);
             this.txtDateTimeRangeStart.Name = "txtDateTimeRangeStart";
@@ -395,7 +395,7 @@ namespace TelbeLio.Forms
             // 
             // dtpDateTimeRangeTo
             // 
-            this.dtpDateTimeRangeTo.CustomFormat = "MM dd yyyy hh mm ss";
+            this.dtpDateTimeRangeTo.CustomFormat = "MM dd yyyy HH mm ss";
             this.dtpDateTimeRangeTo.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpDateTimeRangeTo.Location = new System.Drawing.Point(20, 61);
             this.dtpDateTimeRangeTo.Name = "dtpDateTimeRangeTo";
@@ -1470,7 +1470,7 @@ namespace TelbeLio.Forms
             // 
             // txtDateTimeDiscrete
             // 
-            this.txtDateTimeDiscrete.CustomFormat = "MM dd yyyy hh mm ss";
+            this.txtDateTimeDiscrete.CustomFormat = "MM dd yyyy HH mm ss";
             this.txtDateTimeDiscrete.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.txtDateTimeDiscrete.Location = new System.Drawing.Point(28, 17);
             this.txtDateTimeDiscrete.Name = "txtDateTimeDiscrete";

@@ -59,9 +59,9 @@ namespace TelbeLio.Forms
                 {
                     var lvItem = new ListViewItem {Text = item.Text};
 
-                    if (item.SubItems.Count > 0)
+                    if (item.SubItems.Count > 1)
                     {
-                        lvItem.SubItems.Add(item.SubItems[0].Text);
+                        lvItem.SubItems.Add(item.SubItems[1].Text);
                     }
 
                     destinationList.Items.Add(lvItem);
@@ -78,9 +78,9 @@ namespace TelbeLio.Forms
                 {
                     var lvItem = new ListViewItem {Text = item.Text};
 
-                    if (item.SubItems.Count > 0)
+                    if (item.SubItems.Count > 1)
                     {
-                        lvItem.SubItems.Add(item.SubItems[0].Text);
+                        lvItem.SubItems.Add(item.SubItems[1].Text);
                     }
 
                     destinationList.Items.Add(lvItem);

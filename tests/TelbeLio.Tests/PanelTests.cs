@@ -77,6 +77,15 @@ namespace TelbeLio.Tests
                 host.Find<Button>(field, "btnMultipleRemoveAll").PerformClick();
                 Assert.Empty(host.Read(field));
             }
+
+            using (var template = new BelmevelCrystalParameterForm())
+            {
+                template.Show();
+                var available = (ListView)template.Controls.Find("lvwMultipleAvailable", true).Single();
+                available.Items.Add(new ListViewItem(new[] { "R", "Red" })).Selected = true;
+                ((Button)template.Controls.Find("btnMultipleSelect", true).Single()).PerformClick();
+                Assert.Equal("Red", ((ListView)template.Controls.Find("lvwMultipleSelected", true).Single()).Items[0].SubItems[1].Text);
+            }
         }
 
         // Job 3
