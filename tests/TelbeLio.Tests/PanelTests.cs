@@ -134,6 +134,24 @@ namespace TelbeLio.Tests
                 Assert.Equal("Y", host.Find<TextBox>(chosen, "txtTextBoxDiscrete").Text);
                 Assert.Equal("Y", host.Read(chosen).Single().ActualValue);
             }
+
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                var when = Field("When", ParameterValueKindClient.DateTimeParameter, defaults: new[] { "2024-03-04 14:30:00", "2024-03-25 09:00:00" });
+                using (var host = new PanelHost(when))
+                {
+                    var picker = host.Find<DateTimePicker>(when, "txtDateTimeDiscrete");
+                    Assert.Equal(new DateTime(2024, 3, 4, 14, 30, 0), picker.Value);
+                    host.Find<ComboBox>(when, "comboBox2").SelectedIndex = 1;
+                    Assert.Equal(new DateTime(2024, 3, 25, 9, 0, 0), picker.Value);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -141,7 +159,8 @@ namespace TelbeLio.Tests
         {
             var amount = Field("Amount", ParameterValueKindClient.CurrencyParameter);
             var name = Field("Name", ParameterValueKindClient.StringParameter);
-            using (var host = new PanelHost(amount, name))
+            var listed = Field("Listed", ParameterValueKindClient.StringParameter, custom: false, defaults: new[] { "X", "Y" });
+            using (var host = new PanelHost(amount, name, listed))
             {
                 var amountBox = host.Find<TextBox>(amount, "txtTextBoxDiscrete");
                 amountBox.Text = "12";
@@ -157,6 +176,10 @@ namespace TelbeLio.Tests
                 Raise(nameBox, "OnKeyDown", new KeyEventArgs(Keys.Delete));
                 Assert.Equal(string.Empty, nameBox.Text);
                 Assert.Empty(host.Read(name));
+
+                var listBox = host.Find<ComboBox>(listed, "cmbTextBoxDiscrete");
+                Raise(listBox, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                Assert.Equal(new object[] { "X", "Y" }, listBox.Items.Cast<object>());
             }
         }
 

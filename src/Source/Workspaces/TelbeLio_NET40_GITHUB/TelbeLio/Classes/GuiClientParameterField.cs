@@ -385,14 +385,21 @@ namespace TelbeLio.Classes
             {
                 DiscreteFieldDefault.Text = string.Empty;
                 DiscreteFieldDefault.SelectedItem = null;
-                DiscreteFieldDefault.Items.Clear();
+                // a default list that is not looked up is never filled again, so only a looked-up list is cleared
+                if (ClientParameterFieldValue.IsDynamic)
+                {
+                    DiscreteFieldDefault.Items.Clear();
+                }
             }
 
             if (ComboBoxDynamicDiscreteSingle != null)
             {
                 ComboBoxDynamicDiscreteSingle.Text = string.Empty;
                 ComboBoxDynamicDiscreteSingle.SelectedItem = null;
-                ComboBoxDynamicDiscreteSingle.Items.Clear();
+                if (ClientParameterFieldValue.IsDynamic)
+                {
+                    ComboBoxDynamicDiscreteSingle.Items.Clear();
+                }
             }
 
             if (TextBoxDiscreteSearchValueSelected != null)
@@ -1060,7 +1067,7 @@ namespace TelbeLio.Classes
                 DateTime dateItem;
                 if (DateTime.TryParse(item, out dateItem))
                 {
-                    string dateTimeString = dateItem.ToString(CultureInfo.InvariantCulture);
+                    string dateTimeString = dateItem.ToString(CultureInfo.CurrentCulture);
                     comboBox.Items.Add(dateTimeString);
                 }
             }
