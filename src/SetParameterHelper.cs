@@ -7,6 +7,7 @@ namespace TelbeLio
     using System.Text;
     using System.Windows.Forms;
     using TelbeLio.Classes;
+    using TelbeLio.Constants;
     using TelbeLio.Extensions;
     using System.Xml.Serialization;
     using System.IO;
@@ -129,7 +130,7 @@ namespace TelbeLio
                 return;
             }
 
-            bool valueSet = parameterValueList.All(parameterValue => !string.IsNullOrEmpty(parameterValue.ActualValue) && parameterValue.ActualValue != "#:#");
+            bool valueSet = parameterValueList.All(parameterValue => !string.IsNullOrEmpty(parameterValue.ActualValue) && parameterValue.ActualValue != GuiClientConstants.ConstantRangeParameterSeperator);
             if (!valueSet)
             {
                 parameterValueList.Clear();

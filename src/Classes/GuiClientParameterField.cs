@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using TelbeLio.Constants;
 
 #endregion
 
@@ -606,22 +607,22 @@ namespace TelbeLio.Classes
 
             string name = control.Name;
 
-            if (name.Contains("lvwMultipleAvailable"))
+            if (name.Contains(FormControlConstants.NAME_ListViewMultipleAvailable))
             {
                 AvailableListView = control as ListView;
             }
 
-            if (name.Contains("lvwMultipleSelected"))
+            if (name.Contains(FormControlConstants.NAME_ListViewMultipleSelectedName))
             {
                 SelectedListView = control as ListView;
             }
 
-            if (name.Contains("grpBoxStart"))
+            if (name.Contains(FormControlConstants.NAME_grpBoxStart))
             {
                 StartOfRangeGroupBox = control as GroupBox;
             }
 
-            if (name.Contains("grpBoxEnd"))
+            if (name.Contains(FormControlConstants.NAME_grpBoxEnd))
             {
                 EndOfRangeGroupBox = control as GroupBox;
             }
@@ -631,42 +632,42 @@ namespace TelbeLio.Classes
                 return;
             }
 
-            if (tagString.Contains("labelMultipleAvailable#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_LabelListViewMultipleAvailable))
             {
                 LblAvailableListView = control as Label;
             }
 
-            if (tagString.Contains("labelMultipleSelected#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_LabelListViewMultipleSelected))
             {
                 LblSelectedListView = control as Label;
             }
 
-            if (tagString.Contains("ButtonAddListView#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_ButtonAddListView))
             {
                 BtnAddListView = control as Button;
             }
 
-            if (tagString.Contains("ButtonAddAllListView#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_ButtonAddAllListView))
             {
                 BtnAddAllListView = control as Button;
             }
 
-            if (tagString.Contains("ButtonRemove#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_ButtonRemove))
             {
                 BtnRemove = control as Button;
             }
 
-            if (tagString.Contains("ButtonRemoveAll#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_ButtonRemoveAll))
             {
                 BtnRemoveAll = control as Button;
             }
 
-            if (tagString.Contains("AddRangeButton#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_AddRangeButton))
             {
                 AddRangeButton = control as Button;
             }
 
-            if (tagString.Contains("DiscreteFieldValue#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_DiscreteFieldValue))
             {
                 DiscreteField = control;
                 DiscreteField.TextChanged -= DiscreteField_TextChanged;
@@ -675,62 +676,62 @@ namespace TelbeLio.Classes
                 DiscreteField.KeyDown += Control_KeyDown;
             }
 
-            if (tagString.Contains("RangeStartFieldValue#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_RangeStartFieldValue))
             {
                 RangeStartField = control;
                 RangeStartField.KeyDown -= Control_KeyDown;
                 RangeStartField.KeyDown += Control_KeyDown;
             }
 
-            if (tagString.Contains("RangeToFieldValue#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_RangeToFieldValue))
             {
                 RangeField = control;
                 RangeField.KeyDown -= Control_KeyDown;
                 RangeField.KeyDown += Control_KeyDown;
             }
 
-            if (tagString.Contains("DiscreteFieldValueList#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_DiscreteFieldValueList))
             {
                 DiscreteFieldDefault = control as ComboBox;
                 DiscreteFieldDefault.KeyDown -= Control_KeyDown;
                 DiscreteFieldDefault.KeyDown += Control_KeyDown;
             }
 
-            if (tagString.Contains("RangeStartFieldValueList#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_RangeStartFieldValueList))
             {
                 RangeStartFieldDefault = control as ComboBox;
                 RangeStartFieldDefault.KeyDown -= Control_KeyDown;
                 RangeStartFieldDefault.KeyDown += Control_KeyDown;
             }
 
-            if (tagString.Contains("RangeToFieldValueList#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_RangeToFieldValueList))
             {
                 RangeFieldDefault = control as ComboBox;
                 RangeFieldDefault.KeyDown -= Control_KeyDown;
                 RangeFieldDefault.KeyDown += Control_KeyDown;
             }
 
-            if (tagString.Contains("RangeStartCheckBoxIncludeFieldType#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_RangeStartCheckBoxIncludeFieldType))
             {
                 ChkRangeStartInclude = control as CheckBox;
             }
 
-            if (tagString.Contains("RangeStartCheckBoxNoLowerFieldType#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_RangeStartCheckBoxNoLowerFieldType))
             {
                 ChkRangeStartNoLower = control as CheckBox;
             }
 
-            if (tagString.Contains("RangeToCheckBoxIncludeFieldType#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_RangeToCheckBoxIncludeFieldType))
             {
                 ChkRangeToInclude = control as CheckBox;
             }
 
-            if (tagString.Contains("RangeToCheckBoxNoUpperFieldType#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_RangeToCheckBoxNoUpperFieldType))
             {
                 ChkRangeToNoUpper = control as CheckBox;
             }
 
-            if (tagString.Contains("TextBoxDiscreteSearchValueSelected#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_TextBoxDiscreteSearchValueSelected))
             {
                 TextBoxDiscreteSearchValueSelected = control as TextBox;
                 TextBoxDiscreteSearchValueSelected.TextChanged -= DiscreteField_TextChanged;
@@ -739,14 +740,14 @@ namespace TelbeLio.Classes
                 TextBoxDiscreteSearchValueSelected.KeyDown += Control_KeyDown;
             }
 
-            if (tagString.Contains("ComboBoxDynamicDiscreteSingle#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_ComboBoxDynamicDiscreteSingle))
             {
                 ComboBoxDynamicDiscreteSingle = control as ComboBox;
                 ComboBoxDynamicDiscreteSingle.KeyDown -= Control_KeyDown;
                 ComboBoxDynamicDiscreteSingle.KeyDown += Control_KeyDown;
             }
 
-            if (tagString.Contains("ButtonSearchDynamicSingleDiscrete#"))
+            if (tagString.Contains(FormControlConstants.TAG_NAME_ButtonSearchDynamicSingleDiscrete))
             {
                 ButtonSearchDynamicSingleDiscrete = control as Button;
             }
@@ -786,7 +787,7 @@ namespace TelbeLio.Classes
                 return;
             }
 
-            if (visibleNames.Contains("DiscreteMultipleParameter#"))
+            if (visibleNames.Contains(FormControlConstants.VISIBLE_DiscreteMultipleParameter))
             {
                 if (ClientParameterFieldValue.EnableAllowMultipleValue)
                 {
@@ -801,7 +802,7 @@ namespace TelbeLio.Classes
                 }
             }
 
-            if (visibleNames.Contains("RangeMultipleParameter#"))
+            if (visibleNames.Contains(FormControlConstants.VISIBLE_RangeMultipleParameter))
             {
                 if (ClientParameterFieldValue.EnableAllowMultipleValue)
                 {
@@ -816,28 +817,28 @@ namespace TelbeLio.Classes
                 }
             }
 
-            if (visibleNames.Contains("MultipleParameter#"))
+            if (visibleNames.Contains(FormControlConstants.VISIBLE_MultiParameter))
             {
                 control.Visible = control.Visible && ClientParameterFieldValue.EnableAllowMultipleValue;
             }
 
-            if (visibleNames.Contains("AllowCustomValuesANDAllowMultipleIsFalse#"))
+            if (visibleNames.Contains(FormControlConstants.VISIBLE_AllowCustomValuesANDAllowMultipleIsFalse))
             {
                 control.Visible = control.Visible && !ClientParameterFieldValue.EnableAllowMultipleValue &&
                                   !ClientParameterFieldValue.AllowCustomValues;
             }
 
-            if (visibleNames.Contains("AllowMultipleIsFalse#"))
+            if (visibleNames.Contains(FormControlConstants.VISIBLE_AllowMultipleIsFalse))
             {
                 control.Visible = control.Visible && !ClientParameterFieldValue.EnableAllowMultipleValue;
             }
 
-            if (visibleNames.Contains("DiscreteDynamicParameter#"))
+            if (visibleNames.Contains(FormControlConstants.VISIBLE_DiscreteDynamicParameter))
             {
                 control.Visible = control.Visible && ClientParameterFieldValue.IsDynamic;
             }
 
-            if (visibleNames.Contains("DiscreteAndDynamicParameter#"))
+            if (visibleNames.Contains(FormControlConstants.VISIBLE_DiscreteAndDynamicParameter))
             {
                 control.Visible = control.Visible && ClientParameterFieldValue.IsDynamic &&
                                   ((ClientParameterFieldValue.DiscreteOrRangeKind ==
@@ -846,7 +847,7 @@ namespace TelbeLio.Classes
                                     DiscreteOrRangeKindClient.DiscreteValue));
             }
 
-            if (visibleNames.Contains("RangeDynamicParameter#"))
+            if (visibleNames.Contains(FormControlConstants.VISIBLE_RangeDynamicParameter))
             {
                 if (ClientParameterFieldValue.IsDynamic)
                 {
@@ -861,7 +862,7 @@ namespace TelbeLio.Classes
                 }
             }
 
-            if (visibleNames.Contains("HasDefaultListParameter#"))
+            if (visibleNames.Contains(FormControlConstants.VISIBLE_HasDefaultListParameter))
             {
                 if (!ClientParameterFieldValue.IsDynamic)
                 {
@@ -877,7 +878,7 @@ namespace TelbeLio.Classes
                 }
             }
 
-            if (visibleNames.Contains("NotVisibleIfIsDynamicParameter#"))
+            if (visibleNames.Contains(FormControlConstants.NOT_VISIBLE_IsDynamicParameter))
             {
                 if (ClientParameterFieldValue.IsDynamic)
                 {
@@ -893,7 +894,7 @@ namespace TelbeLio.Classes
                 }
             }
 
-            if (visibleNames.Contains("DynamicDiscreteSingleParameter#"))
+            if (visibleNames.Contains(FormControlConstants.VISIBLE_DynamicDiscreteSingleParameter))
             {
                 if (ClientParameterFieldValue.IsDynamic &&
                     (!ClientParameterFieldValue.EnableAllowMultipleValue) &&
@@ -907,7 +908,7 @@ namespace TelbeLio.Classes
                 }
             }
 
-            if (visibleNames.Contains("DiscreteDynamicSingleParameter#"))
+            if (visibleNames.Contains(FormControlConstants.VISIBLE_DiscreteDynamicSingleParameter))
             {
                 if (!ClientParameterFieldValue.IsDynamic ||
                     (ClientParameterFieldValue.DiscreteOrRangeKind != DiscreteOrRangeKindClient.DiscreteValue) ||
@@ -917,7 +918,7 @@ namespace TelbeLio.Classes
                 }
             }
 
-            if (visibleNames.Contains("RangeAllowCustom#"))
+            if (visibleNames.Contains(FormControlConstants.VISIBLE_RangeAllowCustom))
             {
                 if ((ClientParameterFieldValue.DiscreteOrRangeKind == DiscreteOrRangeKindClient.RangeValue) ||
                     (ClientParameterFieldValue.DiscreteOrRangeKind == DiscreteOrRangeKindClient.DiscreteAndRangeValue))
@@ -933,7 +934,7 @@ namespace TelbeLio.Classes
                 }
             }
 
-            if (visibleNames.Contains("DoesNotAllowCustomValuesParameter#"))
+            if (visibleNames.Contains(FormControlConstants.NOT_VISIBLE_DoesNotAllowCustomValuesParameter))
             {
                 if (!ClientParameterFieldValue.AllowCustomValues)
                 {
@@ -1102,7 +1103,7 @@ namespace TelbeLio.Classes
                 return;
             }
 
-            if (enabledNames.Contains("EnableForCustomValuesOnly#"))
+            if (enabledNames.Contains(FormControlConstants.ENABLED_ForCustomValuesOnly))
             {
                 if (!ClientParameterFieldValue.AllowCustomValues)
                 {
@@ -1110,7 +1111,7 @@ namespace TelbeLio.Classes
                 }
             }
 
-            if (enabledNames.Contains("NotEnabledDoesNotHaveDefaultList#"))
+            if (enabledNames.Contains(FormControlConstants.NOT_ENABLED_DoesNotHaveDefaultList))
             {
                 if (ClientParameterFieldValue == null ||
                     ClientParameterFieldValue.DefaultValueList == null ||
@@ -1217,7 +1218,7 @@ namespace TelbeLio.Classes
                 return;
             }
 
-            if (tag.Contains("PopulateListView#"))
+            if (tag.Contains(FormControlConstants.SETUP_PopulateListView))
             {
                 if (ClientParameterFieldValue.HasDefaults())
                 {
@@ -1273,42 +1274,42 @@ namespace TelbeLio.Classes
                 return;
             }
 
-            if (eventNames.Contains("ControlLeaveCrystalParameterValueSet#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_ControlLeaveCrystalParameterValueSet))
             {
                 BindSpecificControl(control);
             }
 
-            if (eventNames.Contains("ListViewMultipleSelectButtonClick#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_ListViewMultipleSelectButtonClick))
             {
                 control.Click -= MultipleSelect_Click_ListView;
                 control.Click += MultipleSelect_Click_ListView;
             }
 
-            if (eventNames.Contains("ListViewAllSelectButtonClick#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_ListViewAllSelectButtonClick))
             {
                 control.Click -= AllSelect_Click_ListView;
                 control.Click += AllSelect_Click_ListView;
             }
 
-            if (eventNames.Contains("ListViewMultipleDeleteButtonClick#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_ListViewMultipleDeleteButtonClick))
             {
                 control.Click -= DeleteMultiple_Click_ListView;
                 control.Click += DeleteMultiple_Click_ListView;
             }
 
-            if (eventNames.Contains("ListViewAllDeleteButtonClick#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_ListViewAllDeleteButtonClick))
             {
                 control.Click -= DeleteAll_Click_ListView;
                 control.Click += DeleteAll_Click_ListView;
             }
 
-            if (eventNames.Contains("ListViewAddDiscreteValueButtonClick#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_ListViewAddDiscreteValueButtonClick))
             {
                 control.Click -= Add_Discrete_Value_To_ListView_Button_Click;
                 control.Click += Add_Discrete_Value_To_ListView_Button_Click;
             }
 
-            if (eventNames.Contains("ListViewAddRangeValueButtonClick#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_ListViewAddRangeValueButtonClick))
             {
                 control.Click -= Add_Range_Value_To_ListView_Button_Click;
                 control.Click += Add_Range_Value_To_ListView_Button_Click;
@@ -1316,7 +1317,7 @@ namespace TelbeLio.Classes
 
             #region ComboBox events
 
-            if (eventNames.Contains("ComboBoxDiscreteValueChanged#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_ComboBoxDiscreteValueChanged))
             {
                 var comboBox = control as ComboBox;
                 if (comboBox == null)
@@ -1328,7 +1329,7 @@ namespace TelbeLio.Classes
                 comboBox.SelectedValueChanged += ComboBox_Discrete_SelectedValueChanged;
             }
 
-            if (eventNames.Contains("ComboBoxRangeStartValueChanged#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_ComboBoxRangeStartValueChanged))
             {
                 var comboBox = control as ComboBox;
                 if (comboBox == null)
@@ -1340,7 +1341,7 @@ namespace TelbeLio.Classes
                 comboBox.SelectedValueChanged += ComboBox_RangeStart_SelectedValueChanged;
             }
 
-            if (eventNames.Contains("ComboBoxRangeValueChanged#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_ComboBoxRangeValueChanged))
             {
                 var comboBox = control as ComboBox;
                 if (comboBox == null)
@@ -1356,7 +1357,7 @@ namespace TelbeLio.Classes
 
             #region Range Start Bound TypeCheckBoxes Events
 
-            if (eventNames.Contains("RangeStartCheckBoxNoLowerFieldType#"))
+            if (eventNames.Contains(FormControlConstants.TAG_NAME_RangeStartCheckBoxNoLowerFieldType))
             {
                 var checkBox = control as CheckBox;
                 if (checkBox == null)
@@ -1372,7 +1373,7 @@ namespace TelbeLio.Classes
 
             #region Range To Bound TypeCheckBoxes Events
 
-            if (eventNames.Contains("RangeToCheckBoxNoUpperFieldType#"))
+            if (eventNames.Contains(FormControlConstants.TAG_NAME_RangeToCheckBoxNoUpperFieldType))
             {
                 var checkBox = control as CheckBox;
                 if (checkBox == null)
@@ -1388,7 +1389,7 @@ namespace TelbeLio.Classes
 
             #region Dynamic Search TextBoxes Button Events
 
-            if (eventNames.Contains("DynamicSearchRangeStartButtonClick#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_DynamicSearchRangeStartButtonClick))
             {
                 var button = control as Button;
                 if (button == null)
@@ -1400,7 +1401,7 @@ namespace TelbeLio.Classes
                 button.Click += btnDynamicSearchRangeStart_Click;
             }
 
-            if (eventNames.Contains("DynamicSearchRangeToButtonClick#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_DynamicSearchRangeToButtonClick))
             {
                 var button = control as Button;
                 if (button == null)
@@ -1412,7 +1413,7 @@ namespace TelbeLio.Classes
                 button.Click += btnDynamicSearchRangeTo_Click;
             }
 
-            if (eventNames.Contains("DynamicSearchDiscreteButtonClick#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_DynamicSearchDiscreteButtonClick))
             {
                 var button = control as Button;
                 if (button == null)
@@ -1428,7 +1429,7 @@ namespace TelbeLio.Classes
 
             #region Dynamic Single Search TextBoxes Button Events
 
-            if (eventNames.Contains("DynamicSearchSingleDiscreteButtonClick#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_DynamicSearchSingleDiscreteButtonClick))
             {
                 var button = control as Button;
                 if (button == null)
@@ -1444,7 +1445,7 @@ namespace TelbeLio.Classes
 
             #region Discrete Search Selected TextBoxes Button Events
 
-            if (eventNames.Contains("DiscreteSeacrhSelectButtonClick#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_DiscreteSeacrhSelectButtonClick))
             {
                 var button = control as Button;
                 if (button == null)
@@ -1460,7 +1461,7 @@ namespace TelbeLio.Classes
 
             #region Dynamic Discrete Single TextBoxes Button Events
 
-            if (eventNames.Contains("DynamicDiscreteSingleParameterButtonClick#"))
+            if (eventNames.Contains(FormControlConstants.EVENT_DynamicDiscreteSingleParameterButtonClick))
             {
                 var button = control as Button;
                 if (button == null)
@@ -1818,24 +1819,24 @@ namespace TelbeLio.Classes
                 case RangeBoundTypeClient.BoundInclusive:
                     if (!isStartRange)
                     {
-                        return currentTextValue + "]";
+                        return currentTextValue + GuiClientConstants.ConstantRangeToInclusiveIndicator;
                     }
 
-                    return "[" + currentTextValue;
+                    return GuiClientConstants.ConstantRangeStartInclusiveIndicator + currentTextValue;
                 case RangeBoundTypeClient.BoundExclusive:
                     if (!isStartRange)
                     {
-                        return currentTextValue + ")";
+                        return currentTextValue + GuiClientConstants.ConstantRangeToExclusiveIndicator;
                     }
 
-                    return "(" + currentTextValue;
+                    return GuiClientConstants.ConstantRangeStartExclusiveIndicator + currentTextValue;
                 default:
                     if (!isStartRange)
                     {
-                        return currentTextValue + "]";
+                        return currentTextValue + GuiClientConstants.ConstantRangeToInclusiveIndicator;
                     }
 
-                    return "[" + currentTextValue;
+                    return GuiClientConstants.ConstantRangeStartInclusiveIndicator + currentTextValue;
             }
         }
 
@@ -2142,7 +2143,7 @@ namespace TelbeLio.Classes
             if (RangeIsValid(RangeStartField.Text, RangeField.Text))
             {
                 string rangeValue = string.Format("{0}{1}{2}", RangeStartField.Text,
-                    "#:#", RangeField.Text);
+                    GuiClientConstants.ConstantRangeParameterSeperator, RangeField.Text);
                 var paramValue = new ClientParameterIndividualValue
                 {
                     ActualValue = rangeValue,
@@ -2212,7 +2213,7 @@ namespace TelbeLio.Classes
                 secondValue = string.Empty;
             }
 
-            string rangeValue = string.Format("{0}{1}{2}", firstValue, "#:#",
+            string rangeValue = string.Format("{0}{1}{2}", firstValue, GuiClientConstants.ConstantRangeParameterSeperator,
                 secondValue);
             RangeBoundTypeClient startRangeBoundTypeClient;
             Enum.TryParse(item.SubItems[2].Text, out startRangeBoundTypeClient);
