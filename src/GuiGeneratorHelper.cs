@@ -200,8 +200,7 @@ namespace TelbeLio
             if (panel == null) 
                 return;
 
-            var val = new GuiClientParameterField(panel, clientParameter, parentParameter);
-            panel.Tag = val;
+            panel.Tag = new GuiClientParameterField(panel, clientParameter, parentParameter);
         }
 
         /// <summary>
@@ -391,12 +390,10 @@ namespace TelbeLio
             if (copyFromPanel == null)
                 return new Panel();
 
-            var aLocation = new Point(0, 0);
-
             var panel = new Panel
             {
                 Dock = copyFromPanel.Dock,
-                Location = aLocation,
+                Location = new Point(0, 0),
                 Name = string.Format("{0}{1}", copyFromPanel.Name, Guid.NewGuid()),
                 Size = copyFromPanel.Size,
                 TabIndex = copyFromPanel.TabIndex,

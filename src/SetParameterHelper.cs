@@ -101,9 +101,7 @@ namespace TelbeLio
             using (MemoryStream memoryStream = new MemoryStream())
             {
                 xmlSerializer.Serialize(memoryStream, queryInfoList);
-                string xmlString = FromMemoryStreamToString(memoryStream);
-                xmlString = ToStandardXml(xmlString);
-                return xmlString;
+                return ToStandardXml(FromMemoryStreamToString(memoryStream));
             }
         }
 
@@ -118,8 +116,7 @@ namespace TelbeLio
             using (var memoryStream = new MemoryStream())
             {
                 xmlSerializer.Serialize(memoryStream, clientParameters);
-                byte[] result = memoryStream.ToArray();
-                return result;
+                return memoryStream.ToArray();
             }
         }
 
@@ -228,8 +225,7 @@ namespace TelbeLio
             ms.Position = 0;
             using (StreamReader streamReader = new StreamReader(ms))
             {
-                string returnString = streamReader.ReadToEnd();
-                return returnString;
+                return streamReader.ReadToEnd();
             }
         }
 

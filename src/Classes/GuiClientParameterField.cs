@@ -328,16 +328,8 @@ namespace TelbeLio.Classes
                 SetParameterHelper.SetHierarchicalWhereSql(ClientParameterFieldValue, sender as ClientParameterField);
                 ClientParameterFieldValue.DoValueChanged();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                if (ex.InnerException == null)
-                {
-                    string message = ex.Message;
-                }
-                else
-                {
-                    string message = ex.InnerException.Message;
-                }
             }
         }
 
@@ -1907,7 +1899,7 @@ namespace TelbeLio.Classes
             bool changed = false;
             foreach (ListViewItem item in sourceList.SelectedItems)
             {
-                string foundItem = checkList.Find(w => w.ToString(CultureInfo.InvariantCulture) == item.Text);
+                string foundItem = checkList.Find(w => w == item.Text);
                 if (foundItem == null)
                 {
                     changed = true;
@@ -2026,7 +2018,7 @@ namespace TelbeLio.Classes
             bool changed = false;
             foreach (ListViewItem item in sourceList.Items)
             {
-                string foundItem = checkList.Find(w => w.ToString(CultureInfo.InvariantCulture) == item.Text);
+                string foundItem = checkList.Find(w => w == item.Text);
                 if (foundItem == null)
                 {
                     changed = true;

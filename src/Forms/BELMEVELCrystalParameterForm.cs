@@ -54,7 +54,7 @@ namespace TelbeLio.Forms
         {
             foreach (ListViewItem item in sourceList.SelectedItems)
             {
-                var exists = checkList.Find(w => w.ToString(System.Globalization.CultureInfo.InvariantCulture) == item.Text);
+                var exists = checkList.Find(w => w == item.Text);
                 if (exists == null)
                 {
                     var lvItem = new ListViewItem {Text = item.Text};
@@ -73,7 +73,7 @@ namespace TelbeLio.Forms
         {
             foreach (ListViewItem item in sourceList.Items)
             {
-                var exists = checkList.Find(w => w.ToString(System.Globalization.CultureInfo.InvariantCulture) == item.Text);
+                var exists = checkList.Find(w => w == item.Text);
                 if (exists == null)
                 {
                     var lvItem = new ListViewItem {Text = item.Text};
@@ -97,7 +97,7 @@ namespace TelbeLio.Forms
                 return list;
             }
 
-            list.AddRange(listview.Items.Cast<ListViewItem>().Select(item => item.Text).ToList());
+            list.AddRange(listview.Items.Cast<ListViewItem>().Select(item => item.Text));
             return list;
         }
 
