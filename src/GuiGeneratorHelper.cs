@@ -360,25 +360,25 @@ namespace TelbeLio
 
         private static Panel CopyPanel(ClientParameterField clientParameterField)
         {
-            using (var pnl = new BelmevelCrystalParameterForm())
+            using (var parameterForm = new BelmevelCrystalParameterForm())
             {
                 //Will just re-draw that particular control and return it
                 switch (clientParameterField.ParameterValueType)
                 {
                     case ParameterValueKindClient.StringParameter:
-                        return CreateCombinedPanel(clientParameterField, pnl.pnlTextBoxDiscreteCustom, pnl.pnlMultiple, pnl.pnlTextBox);
+                        return CreateCombinedPanel(clientParameterField, parameterForm.pnlTextBoxDiscreteCustom, parameterForm.pnlMultiple, parameterForm.pnlTextBox);
                     case ParameterValueKindClient.NumberParameter:
-                        return CreateCombinedPanel(clientParameterField, pnl.pnlTextBoxDiscreteCustom, pnl.pnlMultiple, pnl.pnlTextBox);
+                        return CreateCombinedPanel(clientParameterField, parameterForm.pnlTextBoxDiscreteCustom, parameterForm.pnlMultiple, parameterForm.pnlTextBox);
                     case ParameterValueKindClient.CurrencyParameter:
-                        return CreateCombinedPanel(clientParameterField, pnl.pnlTextBoxDiscreteCustom, pnl.pnlMultiple, pnl.pnlTextBox);
+                        return CreateCombinedPanel(clientParameterField, parameterForm.pnlTextBoxDiscreteCustom, parameterForm.pnlMultiple, parameterForm.pnlTextBox);
                     case ParameterValueKindClient.DateTimeParameter:
-                        return CreateCombinedPanel(clientParameterField, pnl.pnlDateTimeDiscreteCustom, pnl.pnlMultiple, pnl.pnlDateTime);
+                        return CreateCombinedPanel(clientParameterField, parameterForm.pnlDateTimeDiscreteCustom, parameterForm.pnlMultiple, parameterForm.pnlDateTime);
                     case ParameterValueKindClient.DateParameter:
-                        return CreateCombinedPanel(clientParameterField, pnl.pnlDateDiscreteCustom, pnl.pnlMultiple, pnl.pnlDate);
+                        return CreateCombinedPanel(clientParameterField, parameterForm.pnlDateDiscreteCustom, parameterForm.pnlMultiple, parameterForm.pnlDate);
                     case ParameterValueKindClient.TimeParameter:
-                        return CreateCombinedPanel(clientParameterField, pnl.pnlTimeDiscreteCustom, pnl.pnlMultiple, pnl.pnlTime);
+                        return CreateCombinedPanel(clientParameterField, parameterForm.pnlTimeDiscreteCustom, parameterForm.pnlMultiple, parameterForm.pnlTime);
                     case ParameterValueKindClient.BooleanParameter:
-                        return CreateSinglePanel(clientParameterField, pnl.pnlBoolean);
+                        return CreateSinglePanel(clientParameterField, parameterForm.pnlBoolean);
                 }
             }
 

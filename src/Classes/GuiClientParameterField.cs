@@ -566,7 +566,7 @@ namespace TelbeLio.Classes
                 Control control = fieldControl.Value;
                 var controlTag = control.Tag as string;
 
-                SetThis(key, controlTag, control);
+                SetSpecificControls(key, controlTag, control);
 
                 SetVisibility(controlTag, control);
                 SetControlEvents(controlTag, control);
@@ -589,7 +589,7 @@ namespace TelbeLio.Classes
         /// <param name="control">
         ///     the control
         /// </param>
-        private void SetThis(string controlName, string tagString, Control control)
+        private void SetSpecificControls(string controlName, string tagString, Control control)
         {
             if (string.IsNullOrEmpty(controlName) ||
                 control == null)
@@ -1341,8 +1341,8 @@ namespace TelbeLio.Classes
                     return;
                 }
 
-                comboBox.SelectedValueChanged -= ComboBox_Range_SelectedValueChanged;
-                comboBox.SelectedValueChanged += ComboBox_Range_SelectedValueChanged;
+                comboBox.SelectedValueChanged -= ComboBox_RangeTo_SelectedValueChanged;
+                comboBox.SelectedValueChanged += ComboBox_RangeTo_SelectedValueChanged;
             }
 
             #endregion
@@ -1651,7 +1651,7 @@ namespace TelbeLio.Classes
             }
         }
 
-        private void ComboBox_Range_SelectedValueChanged(object sender, EventArgs e)
+        private void ComboBox_RangeTo_SelectedValueChanged(object sender, EventArgs e)
         {
             var comboBox = sender as ComboBox;
             if (comboBox == null || comboBox.SelectedItem == null)
