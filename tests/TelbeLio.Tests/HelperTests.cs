@@ -12,7 +12,6 @@ namespace TelbeLio.Tests
 {
     public class HelperTests
     {
-        // Job 5: the form's own rules
         [Fact]
         public void BrowseForm_ReplacesRows_OkWithoutChoiceOrCancelKeepsTheList()
         {
@@ -39,7 +38,6 @@ namespace TelbeLio.Tests
             }
         }
 
-        // Job 8
         [Fact]
         public void Serialise_ValuesToXmlBytes_QueryInfosToXmlWithoutRootAttributes()
         {
@@ -73,7 +71,6 @@ namespace TelbeLio.Tests
             Assert.Empty(withDefault);
         }
 
-        // Job 11
         [Fact]
         public void Container_SaysWhetherAnyParameterIsDynamic_ResultListCollects()
         {
@@ -89,7 +86,6 @@ namespace TelbeLio.Tests
             Assert.Equal(new[] { "1", "2" }, results.QueryResultList.Select(r => r.KeyValue));
         }
 
-        // Job 12
         [Fact]
         public void TranslationDictionary_AddsWithoutDuplicates_LooksUp_Clears()
         {
@@ -107,7 +103,6 @@ namespace TelbeLio.Tests
             Assert.Null(dictionary.GetTranslatedItem("Add"));
         }
 
-        // Job 13
         [Fact]
         public void DeepCopy_CopiesThroughXml_NullGivesNull()
         {
@@ -122,7 +117,6 @@ namespace TelbeLio.Tests
             Assert.Null(DeepCopyHelper.DeepCopy<ParameterQueryInfo>(null));
         }
 
-        // Job 14
         [Fact]
         public void CodeJocksLicences_GiveTheTextsAsTheyStand()
         {

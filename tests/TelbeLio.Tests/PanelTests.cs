@@ -13,7 +13,6 @@ namespace TelbeLio.Tests
 {
     public class PanelTests
     {
-        // Job 1
         [Fact]
         public void LoadUserInterface_BuildsOnePanelPerParameterOfEveryKind()
         {
@@ -52,7 +51,6 @@ namespace TelbeLio.Tests
             Assert.Equal(fields[3], ((GuiClientParameterField)dynamicOnly.Controls.Cast<Control>().Single().Tag).ClientFieldValue);
         }
 
-        // Job 2
         [Fact]
         public void DefaultList_AddAddAllRemoveRemoveAll()
         {
@@ -88,7 +86,6 @@ namespace TelbeLio.Tests
             }
         }
 
-        // Job 3
         [Fact]
         public void DiscreteValue_TypedAndAddedForMultiple_ReadDirectlyForSingle()
         {
@@ -183,7 +180,6 @@ namespace TelbeLio.Tests
             }
         }
 
-        // Job 4
         [Fact]
         public void Range_ReadDirectlyForSingle_AddedForMultiple_EndBeforeStartRefused()
         {
@@ -217,7 +213,6 @@ namespace TelbeLio.Tests
             }
         }
 
-        // Job 5
         [Fact]
         public void DynamicLookup_QueryEventShowsBrowseForm_ChosenValueIsAdded()
         {
@@ -262,7 +257,6 @@ namespace TelbeLio.Tests
             browseForm.Dispose();
         }
 
-        // Job 6
         [Fact]
         public void Cascade_ChildWaitsForParent_ParentChangeClearsChildAndSetsItsWhereSql()
         {
@@ -302,7 +296,6 @@ namespace TelbeLio.Tests
             }
         }
 
-        // Job 7
         [Fact]
         public void ReadBack_DropsUntouchedDefaults_AndValidatesRequiredParameters()
         {

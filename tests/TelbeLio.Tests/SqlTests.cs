@@ -24,7 +24,6 @@ namespace TelbeLio.Tests
             };
         }
 
-        // Job 9
         [Fact]
         public void SetSqlText_SelectsKeyAndDescription_JoinsDescriptionTable_FiltersAndOrders()
         {
@@ -123,7 +122,6 @@ namespace TelbeLio.Tests
             Assert.EndsWith(NL + "where ( LOWER([Branch].[Code]) like '%nor%th%'  or LOWER([Branch].[Name]) like '%nor%th%') and ((( Warehouse = 'W1' ) ))", query.SqlText);
         }
 
-        // Job 10
         [Fact]
         public void ToWhereSql_DiscreteValue()
         {
