@@ -59,7 +59,7 @@ namespace TelbeLio
             catch (Exception )
 
             {
-                return null;
+                throw;
             }
         }
 
@@ -90,7 +90,7 @@ namespace TelbeLio
             }
             catch (Exception )
             {
-                return default(T);
+                throw;
 
             }
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -104,7 +105,7 @@ namespace TelbeLio.Tests
         }
 
         [Fact]
-        public void DeepCopy_CopiesThroughXml_NullGivesNull()
+        public void DeepCopy_CopiesThroughXml_NullGivesNull_UncopyableTypeThrows()
         {
             var original = new ParameterQueryInfo { TableName = "Branch", HierarchicalLinkColumnNameList = new List<string> { "Warehouse" } };
 
@@ -115,6 +116,7 @@ namespace TelbeLio.Tests
             Assert.NotSame(original.HierarchicalLinkColumnNameList, copy.HierarchicalLinkColumnNameList);
             Assert.Equal(new[] { "Warehouse" }, copy.HierarchicalLinkColumnNameList);
             Assert.Null(DeepCopyHelper.DeepCopy<ParameterQueryInfo>(null));
+            Assert.ThrowsAny<InvalidOperationException>(() => DeepCopyHelper.DeepCopy(Tuple.Create("Branch", "B1")));
         }
 
         [Fact]
