@@ -330,6 +330,7 @@ namespace TelbeLio.Classes
             }
             catch (Exception)
             {
+                throw;
             }
         }
 

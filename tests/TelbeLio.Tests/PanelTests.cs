@@ -293,6 +293,9 @@ namespace TelbeLio.Tests
                 Assert.Empty(host.Find<ListView>(district, "lvwMultipleSelected").Items);
                 Assert.Contains("##0 = 'W2'", branch.QueryInfo.HierarchicalWhereSql);
                 Assert.False(host.FieldPanel(district).Enabled);
+
+                district.ValueChanged += (sender, e) => { throw new InvalidOperationException("Lookup failed"); };
+                Assert.Throws<InvalidOperationException>(() => host.Find<TextBox>(branch, "txtTextBoxDiscrete").Text = "B2");
             }
         }
 
